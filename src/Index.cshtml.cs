@@ -6,6 +6,7 @@ namespace ASP {
     using System.Linq;
     using System.Web;
     using System.Web.Mvc;
+    using System.Web.Mvc.Html;
     using WebParaSelritro.Models;
     
     
