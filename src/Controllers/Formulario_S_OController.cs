@@ -30,11 +30,11 @@ namespace WebParaSelritro.Controllers
         [ValidateAntiForgeryToken]
         public ActionResult Index(string data)
         {
-            IQueryable<Formulario_S_O> formulario_S_O = db.Formulario_S_O.Include(f => f.Empresa);
             if (string.IsNullOrWhiteSpace(data))
             {
-                return View(formulario_S_O.ToList());
+                return Index();
             }
+            IQueryable<Formulario_S_O> formulario_S_O = db.Formulario_S_O.Include(f => f.Empresa);
             var antecedente = typeof(Historia_Clinica).GetProperty(data);
             string resultado = data.Substring(Math.Min(2, data.Length));
             if (antecedente != null && antecedente.PropertyType == typeof(bool?))
