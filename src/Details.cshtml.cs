@@ -43,8 +43,9 @@ public class _Page_Views_Formulario_S_O_Details_cshtml : System.Web.Mvc.WebViewP
     }
 
     public override void Execute() {
-// One context serves every lookup below and the attachment query further down.
-WebParaSelritro.Models.obrivex_form_s_oEntities db = new WebParaSelritro.Models.obrivex_form_s_oEntities();
+// One context serves every lookup below and the attachment query further down, and is disposed
+// when the page has rendered.
+using WebParaSelritro.Models.obrivex_form_s_oEntities db = new WebParaSelritro.Models.obrivex_form_s_oEntities();
     // The record is read again by key so that its Id_Empresa can drive the Empresa lookup.
     Formulario_S_O Formulario_S_O = db.Formulario_S_O.Find(Model.Id_Formulario_S_O);
     // Each section is found by Id_Formulario_S_O. FirstOrDefault takes the first match, so if a

@@ -49,9 +49,9 @@ WriteLiteral("\r\n");
     // the first us.id_rol access below then throws NullReferenceException; the page assumes a
     // logged-in user.
     Usuario us = Session["User"] as Usuario;
-    // This context is created per render and used for one query per row below; it is never
-    // disposed in this page.
-    obrivex_form_s_oEntities db = new obrivex_form_s_oEntities();
+    // This context is created per render and used for one query per row below; it is disposed
+    // when the page has rendered.
+    using obrivex_form_s_oEntities db = new obrivex_form_s_oEntities();
 
 #line default
 #line hidden
